@@ -66,11 +66,12 @@ public abstract class PlayerTest : IDisposable
 	}
 
 	/// <summary>
-	/// Brings the brush with its button and holds it over each stain for 60 drag frames.
+	/// Brings the brush on screen with its button and holds it over each stain for 60 drag frames.
 	/// </summary>
 	protected static void Clean(int brush, params string[] stains)
 	{
 		Run("click brush" + brush + "Btn", "wait 2");
+		Assert.InRange(At("brush" + brush).x, -4.5f, 4.5f);
 		foreach (string stain in stains)
 		{
 			Run("drag brush" + brush + " " + stain + " 60");

@@ -9,7 +9,7 @@ using UnityEngine;
 /// </summary>
 public static class Player
 {
-	public const float FrameTime = 1f / 60;
+	const float FrameTime = 1f / 60;
 
 	static void Main()
 	{
