@@ -15,7 +15,13 @@ public class AdsManager : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
         // Other scripts reach this instance through the static field, so they can only call it
-        // after this Start has run.
+        // after this Start has run. A manager kept from an earlier load of this scene goes, with
+        // its ads, so banners and interstitials never stack up.
+        if (_adsManager != null)
+        {
+            _adsManager.interstitial.Destroy();
+            Destroy(_adsManager.gameObject);
+        }
         _adsManager = this;
         MobileAds.Initialize(appId);
         Advertisement.Initialize(_gameId, false);
@@ -46,7 +52,7 @@ public class AdsManager : MonoBehaviour {
             }
             else {
                 Advertisement.Initialize(_gameId);
-                interstitial.LoadAd(this.CreateAdRequest());
+                this.RequestInterstitial();
             }
         }
     }
@@ -66,7 +72,7 @@ public class AdsManager : MonoBehaviour {
             }
             else {
                 Advertisement.Initialize(_gameId);
-                interstitial.LoadAd(this.CreateAdRequest());
+                this.RequestInterstitial();
             }
         }
     }
@@ -86,7 +92,7 @@ public class AdsManager : MonoBehaviour {
                 }
                 else {
                     Advertisement.Initialize(_gameId);
-                    interstitial.LoadAd(this.CreateAdRequest());
+                    this.RequestInterstitial();
                 }
             }
     }

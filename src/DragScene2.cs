@@ -125,7 +125,7 @@ public class DragScene2 : MonoBehaviour
 		}
 
 		if (transform.name == "spoon2") {
-			if (gameObject.transform.position.x > -3.314f) {
+			if (gameObject.transform.position.x > 3.314f) {
 				if (gameObject.transform.position.y > -0.55f) {
 					if (gameObject.transform.position.x < 3.76f) {
 						if (gameObject.transform.position.y < -0.33f) {

@@ -29,7 +29,8 @@ public class SlideEffect : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// Waits 0.5 s before rotating, then removes this component after the rotation time.
+	/// Waits 0.5 s before rotating, then removes this component once the rotation is done (a
+	/// given speed overrides the time), so its oncomplete message still finds it.
 	/// </summary>
 	IEnumerator slideEffect(float angle,float time,float speed, string axis)
 	{
@@ -37,7 +38,7 @@ public class SlideEffect : MonoBehaviour
 		yield return new WaitForSeconds(.5f);
 		
 		iTween.RotateTo(gameObject, iTween.Hash(axis, angle,  "time", time,"speed",speed, "onComplete" , "rotateDone","onCompleteTarget",gameObject));
-		yield return new WaitForSeconds(time);
+		while (!isSlideEffectDone) yield return null;
 		Destroy(gameObject.GetComponent<SlideEffect>());
 	}
 

@@ -1,5 +1,6 @@
 // Stand-in for Google Mobile Ads: shows nothing and prints a line for each show. An interstitial
-// is loaded by LoadAd and used up by Show.
+// is loaded by LoadAd and used up by Show: as AdMob's, it is a one-time object that no later
+// LoadAd loads again.
 using System;
 
 namespace GoogleMobileAds.Api
@@ -91,6 +92,7 @@ namespace GoogleMobileAds.Api
 	{
 		readonly string adUnitId;
 		bool loaded;
+		bool shown;
 
 		public InterstitialAd(string adUnitId)
 		{
@@ -104,12 +106,13 @@ namespace GoogleMobileAds.Api
 
 		public void LoadAd(AdRequest request)
 		{
-			loaded = true;
+			loaded = !shown;
 		}
 
 		public void Show()
 		{
 			loaded = false;
+			shown = true;
 			Console.WriteLine("AdMob interstitial shown: " + adUnitId);
 		}
 

@@ -125,6 +125,7 @@ public class JobTests : PlayerTest
 	{
 		Assert.Contains("AdMob banner shown", Output);
 		Assert.Contains("AdMob interstitial shown", Printed(() => AdsManager._adsManager.interstitialAd()));
+		Assert.Contains("AdMob banner destroyed", Printed(() => Open(0)));
 		Assert.Contains("AdMob banner destroyed", Printed(() => AdsManager._adsManager.enabled = false));
 	}
 

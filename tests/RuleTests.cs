@@ -109,5 +109,6 @@ public class RuleTests : PlayerTest
 		Assert.StartsWith(second, Printed(show));
 		Assert.Equal("", Printed(show));
 		Assert.StartsWith(first, Printed(show));
+		Assert.StartsWith(second, Printed(show));
 	}
 }
