@@ -95,9 +95,9 @@ public class DragScene1 : MonoBehaviour {
 	void OnMouseDrag()
 	{      
 		Vector3 cursorPoint=new Vector3(Input.mousePosition.x,Input.mousePosition.y,screenPoint.z);    
-		Vector3 pos=Camera.main.ScreenToWorldPoint(cursorPoint)+offset;      
+		Vector3 cursorPosition=Camera.main.ScreenToWorldPoint(cursorPoint)+offset;      
 		// z is forced to 0 so the sprite stays on the 2D play plane.
-		gameObject.transform.position=new Vector3(pos.x,pos.y,0);
+		gameObject.transform.position=new Vector3(cursorPosition.x,cursorPosition.y,0);
 
 		if(gameObject.transform.name=="Toy1"||gameObject.transform.name=="Toy2"||gameObject.transform.name=="Toy3"||gameObject.transform.name=="Toy4"||gameObject.transform.name=="Toy5"||gameObject.transform.name=="Toy6")
 		{		
