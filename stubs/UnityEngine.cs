@@ -1,5 +1,5 @@
 // Stand-in for the Unity engine: only the members the game's scripts call, behaving as Unity does
-// where a job depends on it, plus the Host hooks (not Unity's API) that the player and the tests
+// where the game depends on it, plus the Host hooks (not Unity's API) that the player and the tests
 // use to register each build index's layout and to run frames. It renders nothing.
 using System;
 using System.Collections.Generic;

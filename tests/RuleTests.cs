@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// The rules the jobs rest on: drop rectangles, completion counts, the brush order, stains, the
+/// The rules the game rests on: drop rectangles, completion counts, the brush order, stains, the
 /// statics of a replayed level and the ads' fallbacks.
 /// </summary>
 public class RuleTests : PlayerTest

@@ -2,9 +2,9 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// One test a job of the design, each played as a user would through the player.
+/// One test for each part of the game, each played as a user would through the player.
 /// </summary>
-public class JobTests : PlayerTest
+public class PlayTests : PlayerTest
 {
 	[Fact]
 	public void MainMenu_SlidesInTitleThenPlayThenRate_AndItsButtonsWork()
